@@ -13,7 +13,7 @@ var material = quad.AddComponent<Renderer>().material;
 var anim = quad.AddComponent<AnimatedTexture>();
 anim.loop = false;
 anim.textures = new[] { new Texture2D { name = "A" }, new Texture2D { name = "B" } };
-anim.normal = new[] { new Texture(), null };
+anim.normal = new[] { new Texture() };
 anim.metallic = new[] { null, new Texture() };
 quad.SetActive(true);
 

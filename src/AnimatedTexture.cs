@@ -53,7 +53,7 @@ public class AnimatedTexture : MonoBehaviour
                 
                 if (useNormalMaps)
                 {
-                    if (normal[i] != null)
+                    if (i < normal.Length && normal[i] != null)
                     {
                         GetComponent<Renderer>().material.EnableKeyword("_NORMALMAP");
                         GetComponent<Renderer>().material.SetTexture("_BumpMap", normal[i]);
@@ -66,7 +66,7 @@ public class AnimatedTexture : MonoBehaviour
 
                 if (UseSpecular)
                 {
-                    if (metallic[i] != null)
+                    if (i < metallic.Length && metallic[i] != null)
                     {
                         GetComponent<Renderer>().material.EnableKeyword("_METALLICGLOSSMAP");
                         GetComponent<Renderer>().material.SetTexture("_MetallicGlossMap", metallic[i]);

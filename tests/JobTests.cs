@@ -27,8 +27,7 @@ public class JobTests
         var anim = quad.AddComponent<AnimatedTexture>();
         anim.loop = false;
         anim.textures = new[] { new Texture2D(), new Texture2D() };
-        anim.normal = new[] { new Texture(), null };
-        anim.metallic = new Texture[2];
+        anim.normal = new[] { new Texture() };
         quad.SetActive(true);
         MonoBehaviour.RunFrame(0.5f);
         Assert.Same(anim.textures[0], material.mainTexture);
